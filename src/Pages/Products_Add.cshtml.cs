@@ -42,6 +42,7 @@ namespace Acg2RazorSp.Pages {
                         ModelState.AddModelError("", ex.Message);
                 }
             }
+            OnGet(ReturnUrl);
             return Page();
         }
     }
